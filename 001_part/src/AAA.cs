@@ -1,0 +1,252 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Enemy plane AI. It chases the nearest "Player"-tagged object and fires when the target is ahead.
+/// It rolls away from any "Rocket"-tagged object within 20 units.
+/// </summary>
+[Serializable]
+public class AAA : MonoBehaviour
+{
+	/// <summary>
+	/// Static, so all instances share it; each Update overwrites it, leaving the target of
+	/// whichever plane updated last.
+	/// </summary>
+	[NonSerialized]
+	public static GameObject hedef;
+
+	public int speed = 100;
+
+	public Transform MachineGun;
+
+	public Transform RocketGun;
+
+	public GameObject Mist;
+
+	public GameObject Bullet;
+
+	public GameObject Rocket;
+
+	public GameObject EnemyRocket;
+
+	public float RamRate = 2f;
+
+	public int armor;
+
+	public bool fc = true;
+
+	public object forward;
+
+	public object toTarget;
+
+	public AudioClip exp;
+
+	public bool rc = true;
+
+	public bool olum;
+
+	public bool manevra;
+
+	public virtual void Start()
+	{
+		((Component)base.transform.GetChild(0)).gameObject.SetActive(false);
+		olum = false;
+	}
+
+	public virtual void Wave(int i)
+	{
+		// Wave 1 adds nothing and each later wave adds 5, so wave 4 adds 15 armor.
+		armor += ((i - 1) * 5);
+	}
+
+	public virtual IEnumerator ates()
+	{
+		bool _ = true;
+		// ates is started every frame, but fc stays false for 0.2 s after a shot, so later calls
+		// exit without firing.
+		if (fc == _)
+		{
+			UnityEngine.Object.Instantiate(Bullet, MachineGun.position, base.transform.rotation);
+			fc = false;
+			yield return new WaitForSeconds(0.2f);
+			fc = true;
+		}
+	}
+
+	public virtual IEnumerator RocketF()
+	{
+		bool _ = true;
+		if (rc == _)
+		{
+			UnityEngine.Object.Instantiate(Rocket, RocketGun.position, base.transform.rotation);
+			rc = false;
+			yield return new WaitForSeconds(RamRate);
+			rc = true;
+		}
+	}
+
+	public virtual GameObject FindClosestEnemy()
+	{
+		GameObject[] gos = null;
+		gos = GameObject.FindGameObjectsWithTag("Player");
+		GameObject closest = (GameObject)null;
+		float distance = float.PositiveInfinity;
+		Vector3 position = base.transform.position;
+		Vector3 diff;
+		float curDistance;
+		int i = 0;
+		GameObject[] array = gos;
+		for (int num = array.Length; i < num; i++)
+		{
+			diff = array[i].transform.position - position;
+			curDistance = diff.sqrMagnitude;
+			// Strict less-than keeps the first of equally distant objects; with no tagged objects
+			// the result is null.
+			if (!(curDistance >= distance))
+			{
+				closest = array[i];
+				distance = curDistance;
+			}
+		}
+		return closest;
+	}
+
+	public virtual GameObject FindClosestRocket()
+	{
+		GameObject[] gos = null;
+		gos = GameObject.FindGameObjectsWithTag("Rocket");
+		GameObject closest = (GameObject)null;
+		float distance = float.PositiveInfinity;
+		Vector3 position = base.transform.position;
+		Vector3 diff;
+		float curDistance;
+		int i = 0;
+		GameObject[] array = gos;
+		for (int num = array.Length; i < num; i++)
+		{
+			diff = array[i].transform.position - position;
+			curDistance = diff.sqrMagnitude;
+			if (!(curDistance >= distance))
+			{
+				closest = array[i];
+				distance = curDistance;
+			}
+		}
+		return closest;
+	}
+
+	public virtual void oldu()
+	{
+		if (!olum)
+		{
+			olum = true;
+			// The olum guard makes this 0.05 payout to "Para" happen once, even though Update
+			// keeps calling oldu.
+			PlayerPrefs.SetFloat("Para", PlayerPrefs.GetFloat("Para") + 0.05f);
+			((Component)this).gameObject.tag = "dead";
+			((Component)base.transform.GetChild(0)).gameObject.SetActive(true);
+			UnityEngine.Object.Instantiate(Mist, base.transform.position, base.transform.rotation);
+			((Component)this).audio.PlayOneShot(exp);
+			((Component)this).collider.attachedRigidbody.useGravity = true;
+			((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * 100f);
+		}
+	}
+
+	public virtual void Update()
+	{
+		// Only armor below zero kills, so a plane at exactly 0 keeps flying.
+		if (armor < 0)
+		{
+			oldu();
+		}
+		else
+		{
+			hedef = FindClosestEnemy();
+			EnemyRocket = FindClosestRocket();
+			if ((UnityEngine.Object)hedef != (UnityEngine.Object)null)
+			{
+				Quaternion to = Quaternion.LookRotation(hedef.transform.position - ((Component)this).transform.position);
+				((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, to, Time.deltaTime * 0.12f);
+				forward = ((Component)this).transform.TransformDirection(Vector3.forward);
+				toTarget = hedef.transform.position - ((Component)this).transform.position;
+				// Within 2500 units, rockets are tried only when the dot product is positive,
+				// meaning the target is in front.
+				if (!(Vector3.Distance(((Component)this).transform.position, hedef.transform.position) >= 2500f))
+				{
+					((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * (float)speed);
+					if (!(Vector3.Dot((Vector3)forward, (Vector3)toTarget) <= 0f))
+					{
+						((MonoBehaviour)this).StartCoroutine_Auto(RocketF());
+					}
+				}
+				else
+				{
+					((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * (float)speed);
+				}
+				// Guns need the tighter 500-unit range as well as the target in front.
+				if (!(Vector3.Distance(((Component)this).transform.position, hedef.transform.position) >= 500f) && !(Vector3.Dot((Vector3)forward, (Vector3)toTarget) <= 0f))
+				{
+					((MonoBehaviour)this).StartCoroutine_Auto(ates());
+					((MonoBehaviour)this).StartCoroutine_Auto(RocketF());
+				}
+			}
+			else
+			{
+				((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * (float)speed);
+			}
+			// The manevra flag in solKac keeps a second dodge from overlapping a running one.
+			if ((UnityEngine.Object)EnemyRocket != (UnityEngine.Object)null && !(Vector3.Distance(((Component)this).transform.position, EnemyRocket.transform.position) >= 20f))
+			{
+				((MonoBehaviour)this).StartCoroutine_Auto(solKac());
+			}
+		}
+	}
+
+	public virtual IEnumerator solKac()
+	{
+		int i;
+		if (!manevra)
+		{
+			manevra = true;
+			// i steps by 10 up to 720, giving 72 frames of 5 degrees, a full 360-degree roll, then
+			// a 10 s lockout before the next dodge.
+			for (i = 0; i < 720; i += 10)
+			{
+				((Component)this).transform.Rotate(0f, 0f, 5f);
+				((Component)this).transform.Translate(Vector3.right * Time.deltaTime * 80f);
+				yield return (object)null;
+			}
+			yield return new WaitForSeconds(10f);
+			manevra = false;
+		}
+	}
+
+	public virtual void BulletDamage(int x)
+	{
+		armor -= x;
+	}
+
+	public virtual void RocketDamage(int x)
+	{
+		armor -= x;
+	}
+
+	public virtual IEnumerator OnCollisionEnter(Collision x)
+	{
+		// Substring match, so any object whose name contains "Terrain" or "Rock" stops the plane;
+		// it is destroyed 10 s later.
+		if (x.gameObject.name.Contains("Terrain") || x.gameObject.name.Contains("Rock"))
+		{
+			speed = 0;
+			yield return new WaitForSeconds(10f);
+			UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this).gameObject);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
