@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public class GunFire : Photon.MonoBehaviour {
+public class GunFireNet : Photon.MonoBehaviour {
 	
 	public Transform RocketNet;
 	public GUITexture RocketTexture;
