@@ -56,9 +56,6 @@ public class RocketTutorial : MonoBehaviour {
             Debug.Log(x.gameObject.name);
         }
 
-        // This runs for every hit, including terrain and rocks. A non-terrain target therefore
-        // gets RocketDamage twice, 120 in total.
-        x.gameObject.SendMessage("RocketDamage", damage);
         transform.GetChild(1).gameObject.SetActive(true);
         transform.GetChild(0).gameObject.SetActive(false);
         speed = 0;
