@@ -58,6 +58,36 @@ public class DogfightTests
 		Assert.Equal("dead", enemy.tag);
 		Assert.True(enemy.rigidbody.useGravity);
 		Assert.Single(host.Lines, "sound: explosion");
+		Assert.Equal(1, Play.Count("Mist(Clone)"));
+		host.Type("wait 10");
+		Assert.Equal(0, Play.Count("Mist(Clone)"));
+	}
+
+	[Fact]
+	public void EnemyFireHurtsWhatItHitsButNotTheGround()
+	{
+		Host host = Fight();
+		GameObject enemy = Enemies[0];
+		enemy.transform.position = Player.transform.position + new Vector3(0, 0, 300);
+		enemy.transform.rotation = Quaternion.Euler(0, 180, 0);
+		host.Type("frames 1", "hit EnemyRocket(Clone) f16(Clone)");
+		Assert.Equal(40, FlyPlane.armor);
+		host.Type("hit EnemyBullet(Clone) Terrain");
+		Assert.Equal(40, FlyPlane.armor);
+		Assert.Equal(0, Play.Count("EnemyBullet(Clone)"));
+		host.Type("wait 2.1");
+		Assert.Equal(0, Play.Count("EnemyRocket(Clone)"));
+		Play.NoErrors(host);
+	}
+
+	[Fact]
+	public void HudFollowsTiltAndRoll()
+	{
+		Host host = Fight("tilt 1 0 0.5", "frames 3", "show");
+		Assert.Equal(3.5f, GameObject.Find("RollL").transform.localRotation.eulerAngles.x, 3);
+		Assert.Equal(359f, GameObject.Find("Pitch").transform.localRotation.eulerAngles.x, 3);
+		Assert.Equal(1024f / 768, GameObject.Find("Pitch").transform.localScale.y, 3);
+		Assert.InRange(GUI.drawings.Find(d => d.texture == "horizon").angle, 355.5f, 356f);
 	}
 
 	[Fact]
@@ -71,9 +101,11 @@ public class DogfightTests
 		turret.transform.position = Player.transform.position + new Vector3(0, 0, 1000);
 		host.Type("frames 1");
 		Assert.Equal((1, 1), (Play.Count("EnemyBullet(Clone)"), Play.Count("TurretRocket(Clone)")));
+		float truck = Vector3.Distance(GameObject.Find("Truck").transform.position, Player.transform.position);
 		turret.GetComponent<TurretEnemy>().armor = -1;
 		host.Type("frames 1");
 		Assert.Null(GameObject.Find("Turret"));
+		Assert.True(Vector3.Distance(GameObject.Find("Truck").transform.position, Player.transform.position) < truck);
 	}
 
 	[Fact]
