@@ -71,6 +71,7 @@ public static class Scenes
 				Button<FriendFinder>("FriendFinder", 0.5f, 0.5f);
 				break;
 			case Tutorial:
+				Obj("Terrain");
 				Texts("Distance Alt Spd");
 				Script<TutoCam>("RocketCam").gameObject.AddComponent<Camera>();
 				Script<camControl>("FreeCam");

@@ -12,12 +12,13 @@ namespace UnityEngine
 	{
 		string objectName;
 		internal bool destroyed;
+		internal virtual bool Dead => destroyed;
 		public virtual string name { get => objectName; set => objectName = value; }
 
 		// A destroyed object compares equal to null, as in the engine.
 		public static bool operator ==(Object a, Object b)
 		{
-			bool an = a is null || a.destroyed, bn = b is null || b.destroyed;
+			bool an = a is null || a.Dead, bn = b is null || b.Dead;
 			return an || bn ? an && bn : ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) => !(a == b);
@@ -141,6 +142,7 @@ namespace UnityEngine
 		public GameObject gameObject => owner;
 		public Transform transform => owner.transform;
 		public override string name { get => owner.name; set => owner.name = value; }
+		internal override bool Dead => destroyed || owner.destroyed;
 		public string tag { get => owner.tag; set => owner.tag = value; }
 		public T GetComponent<T>() where T : Component => owner.GetComponent<T>();
 		public GUIText guiText => owner.guiText;
