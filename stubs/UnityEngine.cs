@@ -282,6 +282,8 @@ namespace UnityEngine
 			pendingLevel = null;
 			Application.loadedLevelName = name;
 			SceneLoader(name);
+			// The engine wakes a scene's objects as it loads it.
+			foreach (GameObject g in Objects) Awaken(g);
 		}
 
 		// events are the host's mouse and collision events, sent after Start and before Update.
