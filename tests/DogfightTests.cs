@@ -3,14 +3,7 @@ using Xunit;
 
 public class DogfightTests
 {
-	static Host Fight(params string[] commands)
-	{
-		Host host = Play.Open("main");
-		PlayerPrefs.SetString("DL", "EN");
-		PlayerPrefs.SetString("Model", "f16");
-		PlayerPrefs.SetFloat("Para", 0.5f);
-		return host.Type("load dogFight", "frames 2").Type(commands);
-	}
+	static Host Fight(params string[] commands) => Play.Fly("dogFight", "frames 2").Type(commands);
 
 	static GameObject Player => GameObject.Find("f16(Clone)");
 	static GameObject[] Enemies => GameObject.FindGameObjectsWithTag("Enemy");

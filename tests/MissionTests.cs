@@ -3,13 +3,7 @@ using Xunit;
 
 public class MissionTests
 {
-	static Host Escort(params string[] commands)
-	{
-		Host host = Play.Open("main");
-		PlayerPrefs.SetString("DL", "EN");
-		PlayerPrefs.SetString("Model", "f16");
-		return host.Type("load escort").Type(commands);
-	}
+	static Host Escort(params string[] commands) => Play.Fly("escort", commands);
 
 	static Transform Waypoint(string name) => GameObject.Find(name).transform;
 
@@ -18,7 +12,7 @@ public class MissionTests
 	{
 		Host host = Escort("wait 40");
 		Assert.Null(GameObject.Find("Fleet"));
-		Assert.Equal(0.1, PlayerPrefs.GetFloat("Para"), 4);
+		Assert.Equal(0.6, PlayerPrefs.GetFloat("Para"), 4);
 		Assert.Equal(Waypoint("w4"), EscorMove.current);
 		Play.NoErrors(host);
 	}

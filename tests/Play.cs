@@ -21,6 +21,16 @@ public static class Play
 		return host.Type(commands);
 	}
 
+	// A mission in English with the f16 chosen, opened as the loading screen opens it.
+	public static Host Fly(string scene, params string[] commands)
+	{
+		Host host = Open("main");
+		PlayerPrefs.SetString("DL", "EN");
+		PlayerPrefs.SetString("Model", "f16");
+		PlayerPrefs.SetFloat("Para", 0.5f);
+		return host.Type("load " + scene).Type(commands);
+	}
+
 	public static Host Type(this Host host, params string[] commands)
 	{
 		foreach (string c in commands) host.Run(c);
