@@ -63,7 +63,7 @@ public class Host
 					Frames(1);
 					break;
 				case "tilt": Input.acceleration = new Vector3(Number(w[1]), Number(w[2]), Number(w[3])); break;
-				case "axis": Input.Axes[w[1]] = Number(w[2]); break;
+				case "axis": Input.Axes[string.Join(" ", w[1..^1])] = Number(w[^1]); break;
 				case "hit":
 					GameObject a = Need(target, w[1]), b = Need(GameObject.Find(w[2]), w[2]);
 					Engine.Frame(() =>

@@ -145,6 +145,18 @@ public class DogfightTests
 	}
 
 	[Fact]
+	public void FogIsThickOnlyBetween7000And7500()
+	{
+		Host host = Fight();
+		foreach ((float y, float density) in new[] { (7200f, 0.1f), (7600f, 0.0001f) })
+		{
+			Player.transform.position = new Vector3(0, y, 0);
+			host.Type("frames 1");
+			Assert.Equal(density, RenderSettings.fogDensity);
+		}
+	}
+
+	[Fact]
 	public void DeathShowsTheEffectAndStopsTimeASecondLater()
 	{
 		Host host = Fight();

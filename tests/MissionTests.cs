@@ -96,6 +96,15 @@ public class MissionTests
 	}
 
 	[Fact]
+	public void FreeCameraTurnsWithTheMouseAndMovesWithTheAxes()
+	{
+		Host host = Play.Open(Scenes.Tutorial, "axis Mouse X 1", "frames 2", "axis Mouse X 0", "axis Vertical 1", "frames 1");
+		Transform cam = GameObject.Find("FreeCam").transform;
+		Assert.Equal(10f, cam.eulerAngles.y, 3);
+		Assert.True(cam.position.x > 0.15f && cam.position.z > 0.9f);
+	}
+
+	[Fact]
 	public void RocketCameraFreezesThePlayerUntilItEnds()
 	{
 		Host host = Play.Open(Scenes.Tutorial, "frames 2", "press e", "frames 1");

@@ -74,4 +74,14 @@ public class MultiplayerTests
 		Host host = Online("click Multiplayer", "frames 3", "photon join Rival", "photon master Rival", "photon master You");
 		Assert.Equal(new[] { "Rival is Master Client now.", "You are Master Client now." }, Play.Get<InRoomChat>("Worker").messages);
 	}
+
+	[Fact]
+	public void SceneViewSendsTheJetToTheOtherSide()
+	{
+		Host host = Online("click Multiplayer", "frames 3", "photon join Rival");
+		WorkerInGame worker = Play.Get<WorkerInGame>("Worker");
+		Assert.Equal("a7", worker.client.name);
+		host.Type("photon master Rival");
+		Assert.Equal(worker.fox, worker.client);
+	}
 }
