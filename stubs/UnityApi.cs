@@ -45,7 +45,7 @@ namespace UnityEngine
 			set => localRotation = parentTransform is null ? value : Quaternion.Inverse(parentTransform.rotation) * value;
 		}
 
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+		public Vector3 eulerAngles => rotation.eulerAngles;
 		public Vector3 forward => rotation * Vector3.forward;
 		public Vector3 right => rotation * Vector3.right;
 		public int childCount => children.Count;
@@ -68,7 +68,6 @@ namespace UnityEngine
 	{
 		public Vector2 position;
 		public TouchPhase phase;
-		public int fingerId;
 	}
 
 	// Keys, axes, tilt and touches are set by the host; key edges are worked out per frame.
@@ -173,7 +172,6 @@ namespace UnityEngine
 
 	public class GUITexture : Behaviour
 	{
-		public Texture texture;
 		public Rect pixelInset;
 
 		// Viewport position and scale of the transform, plus the pixel inset.

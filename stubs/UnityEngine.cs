@@ -24,17 +24,15 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) => !(a == b);
 		public override string ToString() => name;
 
-		public static Object Instantiate(Object original) => Instantiate(original, null, null);
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Instantiate(original, (Vector3?)position, rotation);
-
-		static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			var map = new Dictionary<Object, Object>();
 			GameObject copy = source.CloneInto(null, map);
 			copy.name = source.name + "(Clone)";
 			foreach (Component c in map.Values.OfType<Component>()) Remap(c, map);
-			if (position.HasValue) { copy.transform.position = position.Value; copy.transform.rotation = rotation.Value; }
+			copy.transform.position = position;
+			copy.transform.rotation = rotation;
 			foreach (GameObject g in map.Values.OfType<GameObject>()) if (g.activeInHierarchy) Engine.Awaken(g);
 			return map[original];
 		}
@@ -80,7 +78,6 @@ namespace UnityEngine
 		public GameObject gameObject => this;
 
 		public T GetComponent<T>() where T : Component => (T)components.FirstOrDefault(c => c is T && !c.destroyed);
-		public Component GetComponent(Type type) => components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destroyed);
 		public IEnumerable<Component> Components => components.Where(c => !c.destroyed).ToList();
 
 		public T AddComponent<T>() where T : Component, new()
@@ -98,7 +95,6 @@ namespace UnityEngine
 
 		// Sent to every script on the object that has the method; an IEnumerator result runs as a
 		// coroutine. The engine reports an error when nothing receives the message.
-		public void SendMessage(string methodName) => Send(methodName, Array.Empty<object>(), true);
 		public void SendMessage(string methodName, object value) => Send(methodName, new[] { value }, true);
 
 		public bool Send(string methodName, object[] args, bool requireReceiver)
@@ -143,14 +139,12 @@ namespace UnityEngine
 		public Transform transform => owner.transform;
 		public override string name { get => owner.name; set => owner.name = value; }
 		internal override bool Dead => destroyed || owner.destroyed;
-		public string tag { get => owner.tag; set => owner.tag = value; }
 		public T GetComponent<T>() where T : Component => owner.GetComponent<T>();
 		public GUIText guiText => owner.guiText;
 		public GUITexture guiTexture => owner.guiTexture;
 		public AudioSource audio => owner.audio;
 		public Collider collider => owner.collider;
 		public Rigidbody rigidbody => owner.rigidbody;
-		public void SendMessage(string methodName, object value) => owner.SendMessage(methodName, value);
 		internal Component Copy() => (Component)MemberwiseClone();
 	}
 
