@@ -1,7 +1,5 @@
 // The scenes the host opens by name: the objects the game's scripts look up, their children and
 // prefabs, with blank textures and sounds. Every behaviour comes from the game's scripts.
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
@@ -40,10 +38,11 @@ public static class Scenes
 				break;
 			case "dogLoading": case "escortLoading":
 				GameObject pages = Script<LoadingScreenMot>("Pages").gameObject;
-				foreach (int[] page in new[] { new[] { 1, 7 }, new[] { 8, 10 }, new[] { 11, 12 } })
+				int line = 1, page = 1;
+				foreach (int last in new[] { 7, 10, 12 })
 				{
-					GameObject p = Obj("Page" + (page[0] == 1 ? 1 : page[0] == 8 ? 2 : 3), pages);
-					for (int i = page[0]; i <= page[1]; i++) Text("line" + i, p);
+					GameObject p = Obj("Page" + page++, pages);
+					for (; line <= last; line++) Text("line" + line, p);
 				}
 				GameObject loader = (scene == "dogLoading" ? (Component)Script<dogLoading>("Loader") : Script<EscortLoading>("Loader")).gameObject;
 				Text("Loading", loader); Obj("Progress", loader);
@@ -63,7 +62,7 @@ public static class Scenes
 				Cockpit();
 				var ship = Script<EscorMove>("Fleet", tag: "Player", x: 50, y: 1000);
 				Body(ship.gameObject, "Explosion");
-				ship.speed = 90; ship.exp = new AudioClip { name = "explosion" };
+				ship.speed = 90; ship.exp = Explosion;
 				ship.w1 = Obj("w1", x: 50, y: 1000, z: 1000).transform; ship.w2 = Obj("w2", x: 50, y: 1000, z: 2000).transform;
 				ship.w3 = Obj("w3", x: 50, y: 1000, z: 3000).transform; ship.w4 = Obj("w4", x: 50, y: 1000, z: 4000).transform;
 				Obj("Flag");
@@ -79,10 +78,10 @@ public static class Scenes
 				Body(player.gameObject, "Explosion");
 				player.Speed = 50; player.Manevra = 70; player.Health = 100; player.FireRate = 0.2f; player.RamRate = 2;
 				player.MachineGun = Obj("MachineGun", player.gameObject, z: 10).transform; player.RocketGun = Obj("RocketGun", player.gameObject, y: -2).transform;
-				player.Bullet = Bullet("Bullet"); player.Rocket = Rocket<RocketTutorial>("Rocket"); player.exp = new AudioClip { name = "explosion" };
+				player.Bullet = Bullet("Bullet"); player.Rocket = Rocket<RocketTutorial>("Rocket"); player.exp = Explosion;
 				var drone = Script<TutorialPlane>("Target", tag: "Enemy", y: 1000, z: 800);
 				Body(drone.gameObject, "Smoke");
-				drone.exp = new AudioClip { name = "explosion" };
+				drone.exp = Explosion;
 				Script<DamagedTuto>("Wing", drone.gameObject, x: 5); Script<DamagedTuto>("Tail", drone.gameObject, z: -5);
 				break;
 			case WorkerMenu.SceneNameGame:
@@ -139,17 +138,19 @@ public static class Scenes
 			plane.MachineGun = Obj("MachineGun", g, z: 10).transform; Obj("Afterburner", g).SetActive(false);
 			plane.RocketGun = Obj("RocketGun", g, y: -2).transform; plane.MyMesh = Obj("Mesh", g);
 			plane.Bullet = bullet; plane.Rocket = rocket; plane.RocketW = rocketW;
-			plane.exp = new AudioClip { name = "explosion" }; plane.gun = new AudioClip { name = "gun" };
+			plane.exp = Explosion; plane.gun = new AudioClip { name = "gun" };
 			typeof(Burner).GetField(p[0]).SetValue(burner, Engine.Prefab(g));
 		}
 		var enemy = Script<AAA>("Enemy", tag: "Enemy");
 		Body(enemy.gameObject, "Explosion");
-		enemy.armor = 50; enemy.exp = new AudioClip { name = "explosion" };
+		enemy.armor = 50; enemy.exp = Explosion;
 		enemy.MachineGun = Obj("MachineGun", enemy.gameObject, z: 10).transform; enemy.RocketGun = Obj("RocketGun", enemy.gameObject, y: -2).transform;
 		enemy.Bullet = Bullet("EnemyBullet"); enemy.Rocket = Rocket<RocketAI>("EnemyRocket");
 		enemy.Mist = Engine.Prefab(Script<Mist>("Mist").gameObject);
 		Engine.Prefab(enemy.gameObject);
 	}
+
+	static AudioClip Explosion => new AudioClip { name = "explosion" };
 
 	static GameObject Obj(string name, GameObject parent = null, string tag = "Untagged", float x = 0, float y = 0, float z = 0)
 	{
@@ -203,7 +204,7 @@ public static class Scenes
 		Body(g, "Flame");
 		Obj("Blast", g);
 		g.AddComponent<T>();
-		typeof(T).GetField("exp").SetValue(g.GetComponent<T>(), new AudioClip { name = "explosion" });
+		typeof(T).GetField("exp").SetValue(g.GetComponent<T>(), Explosion);
 		return Engine.Prefab(g);
 	}
 }
