@@ -203,8 +203,7 @@ public static class Scenes
 		GameObject g = Obj(name, tag: "Rocket");
 		Body(g, "Flame");
 		Obj("Blast", g);
-		g.AddComponent<T>();
-		typeof(T).GetField("exp").SetValue(g.GetComponent<T>(), Explosion);
+		typeof(T).GetField("exp").SetValue(g.AddComponent<T>(), Explosion);
 		return Engine.Prefab(g);
 	}
 }

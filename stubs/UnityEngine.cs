@@ -199,7 +199,7 @@ namespace UnityEngine
 				object result = m.Invoke(this, m.GetParameters().Length == 0 ? null : args);
 				if (result is IEnumerator e) StartCoroutine(e);
 			}
-			catch (TargetInvocationException ex) { Engine.Error(ex.InnerException.GetType().Name + ": " + ex.InnerException.Message + " (" + GetType().Name + "." + name + ")"); }
+			catch (TargetInvocationException ex) { Engine.Error(ex.InnerException, GetType().Name + "." + name); }
 			catch (ArgumentException ex) { Engine.Error(ex.Message + " (" + GetType().Name + "." + name + ")"); }
 			return true;
 		}
@@ -238,6 +238,7 @@ namespace UnityEngine
 
 		public static void Print(string line) => Out(line);
 		public static void Error(string message) => Out("error: " + message);
+		internal static void Error(Exception ex, string where) => Error(ex.GetType().Name + ": " + ex.Message + " (" + where + ")");
 
 		// Takes an object and its children out of the scene: a prefab, instantiated by the scripts.
 		public static GameObject Prefab(GameObject g)
@@ -296,7 +297,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in Scripts()) if (b.started && Live(b)) b.Call("Update");
 			foreach (Coroutine c in coroutines.ToList())
 				if (!c.done && c.frame < frameCount && Time.now + 1e-6 >= c.wakeAt && c.owner.gameObject.activeInHierarchy) Step(c);
-			coroutines.RemoveAll(c => c.done || c.owner.destroyed || c.owner.gameObject.destroyed);
+			coroutines.RemoveAll(c => c.done || c.owner.Dead);
 			foreach (Rigidbody r in Objects.Select(g => g.rigidbody).Where(r => r is not null)) r.Move(Time.deltaTime);
 			GUI.drawings.Clear();
 			foreach (MonoBehaviour b in Scripts()) if (Live(b)) { GUI.angle = 0; b.Call("OnGUI"); }
@@ -326,7 +327,7 @@ namespace UnityEngine
 			{
 				if (!c.routine.MoveNext()) { c.done = true; return; }
 			}
-			catch (Exception ex) { c.done = true; Error(ex.GetType().Name + ": " + ex.Message + " (" + c.owner.GetType().Name + " coroutine)"); return; }
+			catch (Exception ex) { c.done = true; Error(ex, c.owner.GetType().Name + " coroutine"); return; }
 			c.frame = frameCount;
 			c.wakeAt = c.routine.Current is WaitForSeconds w ? Time.now + w.seconds : 0;
 		}
