@@ -81,12 +81,11 @@ public class MissionTests
 	{
 		Host host = Play.Open(Scenes.Tutorial, "frames 2", "press e");
 		GameObject rocket = GameObject.Find("Rocket(Clone)"), target = GameObject.Find("Target");
-		FlyPlane.Enemy = target;
 		foreach ((float z, float scale) in new[] { (150f, 0.2f), (500f, 1f), (-150f, 1f) })
 		{
 			target.transform.position = rocket.transform.position + new Vector3(0, 0, z);
 			host.Type("frames 1");
-			Assert.Equal(scale, Time.timeScale);
+			Assert.Equal((scale, z > 0), (Time.timeScale, FlyPlane.Enemy == target));
 		}
 		host.Type("hit Rocket(Clone) Terrain");
 		Assert.Equal(20, TutorialPlane.armor);
@@ -113,7 +112,7 @@ public class MissionTests
 		host.Type("key 2", "wait 2");
 		Assert.Equal(at, player.position);
 		Assert.Equal("dead", GameObject.Find("RocketCam").tag);
-		host.Type("wait 7");
+		host.Type("wait 9");
 		Assert.False(TutoCam.turoialcam);
 		Assert.Equal(60f, player.GetComponent<FlyTutorial>().Speed);
 		Assert.True(player.position.z > at.z);

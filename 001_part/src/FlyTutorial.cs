@@ -143,12 +143,12 @@ public class FlyTutorial : MonoBehaviour
 			// range, behind, or at zero distance clears it.
 			if (Vector3.Distance(((Component)this).transform.position, Closest.transform.position) >= 2500f || Vector3.Distance(((Component)this).transform.position, Closest.transform.position) <= 0f || Vector3.Dot((Vector3)forward, (Vector3)toTarget) <= 0f)
 			{
-				Enemy = null;
+				Enemy = FlyPlane.Enemy = null;
 			}
 			else
 			{
 				// Searches again with the same position and tag, so this matches Closest.
-				Enemy = (GameObject)FindClosestEnemy();
+				Enemy = FlyPlane.Enemy = (GameObject)FindClosestEnemy();
 			}
 		}
 		if (armor > 0)
@@ -212,13 +212,13 @@ public class FlyTutorial : MonoBehaviour
 				((Component)this).transform.Rotate((0f - (Input.acceleration.z - balance)) * Manevra * Time.deltaTime, 0f, 0f);
 				// A static flag fires continuously while true; the fc cooldown in ates sets the
 				// actual rate.
-				if (Input.GetKey("f") || GunFire == _)
+				if (Input.GetKey("f") || FlyPlane.GunFire == _)
 				{
 					((MonoBehaviour)this).StartCoroutine_Auto(ates());
 				}
 				// GetKeyDown gives one attempt per press of e, still limited by the RamRate
 				// cooldown.
-				if (Input.GetKeyDown("e") || RocketFire == _)
+				if (Input.GetKeyDown("e") || FlyPlane.RocketFire == _)
 				{
 					((MonoBehaviour)this).StartCoroutine_Auto(RocketF());
 				}
