@@ -72,6 +72,7 @@ public static class Scenes
 			case Tutorial:
 				Obj("Terrain");
 				Texts("Distance Alt Spd");
+				FireButtons();
 				Script<TutoCam>("RocketCam").gameObject.AddComponent<Camera>();
 				Script<camControl>("FreeCam");
 				var player = Script<FlyTutorial>("Player", tag: "Player", y: 1000);
@@ -114,8 +115,7 @@ public static class Scenes
 		Text("HQ").AddComponent<QualityClick>().kalite = 1; Text("LQ").AddComponent<QualityClick>();
 		Text("SS", Button<LockedOn>("LockedOn", 2, 0).gameObject);
 		Button<GuiFollow>("GuiFollow", 2, 0);
-		GunFire gun = Button<GunFire>("GunFire", 0.9f, 0.2f); gun.cz = gun.guiTexture;
-		RocketFire rocketFire = Button<RocketFire>("RocketFire", 0.8f, 0.2f); rocketFire.da = rocketFire.guiTexture;
+		FireButtons();
 		Faster faster = Button<Faster>("Faster", 0.1f, 0.4f); faster.RocketFire = faster.guiTexture;
 		Slower slower = Button<Slower>("Slower", 0.1f, 0.2f); slower.RocketFire = slower.guiTexture;
 		Pause pause = Button<Pause>("Pause", 0.5f, 0.95f); pause.GunFire = pause.guiTexture;
@@ -171,6 +171,13 @@ public static class Scenes
 	}
 
 	static void Texts(string names) { foreach (string n in names.Split()) Text(n); }
+
+	// The on-screen gun and rocket buttons, read through FlyPlane's flags.
+	static void FireButtons()
+	{
+		GunFire gun = Button<GunFire>("GunFire", 0.9f, 0.2f); gun.cz = gun.guiTexture;
+		RocketFire rocketFire = Button<RocketFire>("RocketFire", 0.8f, 0.2f); rocketFire.da = rocketFire.guiTexture;
+	}
 
 	// A 64-pixel GUITexture at a viewport position.
 	static GameObject Pad(string name, float x, float y)

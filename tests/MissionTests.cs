@@ -63,7 +63,9 @@ public class MissionTests
 	[Fact]
 	public void TutorialTargetIsShotDownAndItsPartsFall()
 	{
-		Host host = Play.Open(Scenes.Tutorial, "frames 2", "press e", "hit Rocket(Clone) Target", "frames 1");
+		Host host = Play.Open(Scenes.Tutorial, "frames 2", "touch GunFire began", "touch GunFire ended", "touch RocketFire began", "touch RocketFire ended");
+		Assert.Equal(1, Play.Count("Bullet(Clone)"));
+		host.Type("hit Rocket(Clone) Target", "frames 1");
 		GameObject target = GameObject.Find("Target"), wing = GameObject.Find("Wing");
 		Assert.Equal(-40, TutorialPlane.armor);
 		Assert.Equal(("dead", true), (target.tag, FlyPlane.first));
