@@ -133,6 +133,8 @@ public class DogfightTests
 		Assert.True(FlyPlane.SpeedUp);
 		host.Type("touch Faster ended");
 		Assert.False(FlyPlane.SpeedUp);
+		host.Type("touch Faster began", "touch GunFire began", "touch Joystick ended");
+		Assert.Equal((false, false), (FlyPlane.SpeedUp, FlyPlane.GunFire));
 	}
 
 	[Fact]

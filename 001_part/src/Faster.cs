@@ -21,9 +21,8 @@ public class Faster : MonoBehaviour
 			{
 				FlyPlane.SpeedUp = true;
 			}
-			// Comes after the press test, so a release over the button in the same frame ends the
-			// boost.
-			if (touch.phase == TouchPhase.Ended && this.RocketFire.HitTest(touch.position))
+			// Comes after the press test, so a release ends the boost, over the button or off it.
+			if (touch.phase == TouchPhase.Ended)
 			{
 				FlyPlane.SpeedUp = false;
 			}

@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Any touch over cz sets GunFire; it clears only when a touch ends over cz, so sliding off the
-/// button keeps firing.
+/// Any touch over cz sets GunFire; it clears when a touch ends, over cz or off it.
 /// </summary>
 public class GunFire : MonoBehaviour {
     public GUITexture cz;
@@ -13,7 +12,7 @@ public class GunFire : MonoBehaviour {
             if (cz.HitTest(touch.position))
                 FlyPlane.GunFire = true;
 
-            if (touch.phase == TouchPhase.Ended && cz.HitTest(touch.position))
+            if (touch.phase == TouchPhase.Ended)
                 FlyPlane.GunFire = false;
         }
     }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// A touch over da sets RocketFire; it clears only when a touch ends while still over da.
+/// A touch over da sets RocketFire; it clears when a touch ends, over da or off it.
 /// </summary>
 public class RocketFire : MonoBehaviour {
     public GUITexture da;
@@ -12,7 +12,7 @@ public class RocketFire : MonoBehaviour {
             if (da.HitTest(touch.position))
                 FlyPlane.RocketFire = true;
 
-            if (touch.phase == TouchPhase.Ended && da.HitTest(touch.position))
+            if (touch.phase == TouchPhase.Ended)
                 FlyPlane.RocketFire = false;
         }
     }

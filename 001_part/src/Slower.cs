@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The GUITexture field named RocketFire drives FlyPlane.SpeedDown, not rocket fire; release is
-/// detected only when the touch ends over it.
+/// The GUITexture field named RocketFire drives FlyPlane.SpeedDown, not rocket fire; a touch
+/// ending anywhere releases it.
 /// </summary>
 public class Slower : MonoBehaviour {
     public GUITexture RocketFire;
@@ -13,7 +13,7 @@ public class Slower : MonoBehaviour {
             if (RocketFire.HitTest(touch.position))
                 FlyPlane.SpeedDown = true;
 
-            if (touch.phase == TouchPhase.Ended && RocketFire.HitTest(touch.position))
+            if (touch.phase == TouchPhase.Ended)
                 FlyPlane.SpeedDown = false;
         }
     }
