@@ -168,6 +168,7 @@ public class DogfightTests
 		Assert.True(Pause.durum);
 		host.Type("wait 1.1");
 		Assert.Equal((false, 0f), (Pause.durum, Time.timeScale));
+		Assert.Single(host.Lines, "sound: explosion");
 	}
 
 	[Fact]

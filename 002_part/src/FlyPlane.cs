@@ -169,10 +169,11 @@ public class FlyPlane : MonoBehaviour
 
 	/// <summary>
 	/// Shows child 0 and plays the explosion, then after one second sets Pause.durum false, which
-	/// stops time.
+	/// stops time. It runs once: olum keeps Update from starting it again.
 	/// </summary>
 	public virtual IEnumerator oldu()
 	{
+		olum = true;
 		transform.GetChild(0).gameObject.SetActive(true);
 		audio.PlayOneShot(exp);
 		yield return new WaitForSeconds(1);
@@ -262,7 +263,7 @@ public class FlyPlane : MonoBehaviour
 				if (SagKac.HitTest(array[i].position) && array[i].phase == TouchPhase.Began) StartCoroutine(solKac());
 			}
 		}
-		else
+		else if (!olum)
 		{
 			StartCoroutine(oldu());
 		}
