@@ -75,6 +75,8 @@ public class MissionTests
 		host.Type("wait 1");
 		Assert.True(wing.transform.position.y < y - 3);
 		Assert.Equal(2, host.Lines.FindAll(l => l == "sound: explosion").Count);
+		host.Type("hit Player Terrain", "frames 5");
+		Assert.Equal(("dead", 3), (GameObject.Find("Player").tag, host.Lines.FindAll(l => l == "sound: explosion").Count));
 		Play.NoErrors(host);
 	}
 

@@ -224,7 +224,7 @@ public class FlyTutorial : MonoBehaviour
 				}
 			}
 		}
-		else
+		else if (((Component)this).gameObject.tag != "dead")
 		{
 			((Component)base.transform.GetChild(0)).gameObject.SetActive(true);
 			((Component)this).audio.PlayOneShot(exp);
