@@ -36,8 +36,11 @@ public class DogfightTests
 		host.Type("frames 3");
 		Assert.Equal("Wave : 2", Play.Text("Wave"));
 		Assert.Equal(55, Assert.Single(Enemies).GetComponent<AAA>().armor);
+		Enemies[0].GetComponent<AAA>().armor = -1;
+		host.Type("frames 3");
+		Assert.Equal("Wave : 2", Play.Text("Wave"));
 		host.Type("wait 8");
-		Assert.Equal(2, Enemies.Length);
+		Assert.Single(Enemies);
 	}
 
 	[Fact]

@@ -50,14 +50,16 @@ public class MissionTests
 	[Fact]
 	public void EnemiesSpawnAtTheActiveWaypointAndNotWithoutOne()
 	{
-		Host host = Escort("frames 3");
+		Host host = Escort("wait 8", "frames 2");
 		GameObject enemy = GameObject.Find("Enemy(Clone)");
-		Assert.True(Vector3.Distance(enemy.transform.position, Waypoint("w1").position) < 5);
+		Assert.True(Vector3.Distance(enemy.transform.position, EscorMove.current.position) < 5);
+		host.Type("frames 1");
 		Assert.Equal("Wave : 2", Play.Text("Wave"));
 		host.Type("load escort");
 		GameObject.Find("Fleet").SetActive(false);
 		host.Type("wait 1");
 		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemy"));
+		Assert.Equal("Wave : 1", Play.Text("Wave"));
 	}
 
 	[Fact]

@@ -45,6 +45,7 @@ public class WaveCreator : MonoBehaviour
 			yield return new WaitForSeconds(8f);
 			i++;
 		}
+		limit = 0;
 	}
 
 	public virtual void Update()
@@ -61,10 +62,11 @@ public class WaveCreator : MonoBehaviour
 			GameObject.Find("Wave").guiText.text = RuntimeServices.op_Addition("Dusman Dalgasi : ", wave.ToString());
 			GameObject.Find("Left").guiText.text = RuntimeServices.op_Addition("Kalan Dusman : ", Extensions.get_length(gos).ToString());
 		}
-		// When no "Enemy"-tagged objects remain, the wave number rises and a new spawn coroutine
-		// starts.
-		if (Extensions.get_length(gos) == 0)
+		// When no "Enemy"-tagged objects remain and the last wave has spawned all its planes
+		// (limit 0), the wave number rises and a new spawn coroutine starts.
+		if (Extensions.get_length(gos) == 0 && limit == 0)
 		{
+			limit = 1;
 			wave++;
 			x = UnityEngine.Random.Range(30000, 45000);
 			z = UnityEngine.Random.Range(30000, 45000);

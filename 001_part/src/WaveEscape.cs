@@ -48,6 +48,7 @@ public class WaveEscape : MonoBehaviour
 			yield return new WaitForSeconds(8f);
 			i++;
 		}
+		limit = 0;
 	}
 
 	public virtual void Update()
@@ -64,8 +65,9 @@ public class WaveEscape : MonoBehaviour
 			GameObject.Find("Left").guiText.text = RuntimeServices.op_Addition("Kalan Dusman : ", Extensions.get_length(gos).ToString());
 		}
 		// x and z are rerolled, but spawning here uses EscorMove.current, not these values.
-		if (Extensions.get_length(gos) == 0)
+		if (Extensions.get_length(gos) == 0 && limit == 0)
 		{
+			limit = 1;
 			wave++;
 			x = UnityEngine.Random.Range(30000, 45000);
 			z = UnityEngine.Random.Range(30000, 45000);
