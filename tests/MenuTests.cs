@@ -42,7 +42,9 @@ public class MenuTests
 		host.Type("press q");
 		Assert.Equal((18, "f35", 2100000f, -720f), (MovePlanes.No, MovePlanes.plane, MovePlanes.fiyat, GameObject.Find("Hangar").transform.position.x));
 		Assert.Equal(("F-35 Lightning", "Speed:2100", "$2.100.000"), (Play.Text("Model"), Play.Text("Speed"), Play.Text("Price")));
-		host.Type("press e", "press e");
+		host.Type("press q", "press q", "press q");
+		Assert.Equal(("f23", "$2.000.000", 2000000f), (MovePlanes.plane, Play.Text("Price"), MovePlanes.fiyat));
+		host.Type("press e", "press e", "press e", "press e", "press e");
 		Assert.Equal((-1, "mig21", 40f), (MovePlanes.No, MovePlanes.plane, GameObject.Find("Hangar").transform.position.x));
 	}
 

@@ -298,7 +298,7 @@ public class MovePlanes : MonoBehaviour
 				GameObject.Find("Price").guiText.text = "$2.000.000";
 				// The key "f23" is used for the YF-23 slot.
 				plane = "f23";
-				fiyat = 1800000f;
+				fiyat = 2000000f;
 			}
 			if (No == 16)
 			{
@@ -537,7 +537,7 @@ public class MovePlanes : MonoBehaviour
 				GameObject.Find("Rate").guiText.text = "Ateş Hızı:0.05s";
 				GameObject.Find("Price").guiText.text = "$2.000.000";
 				plane = "f23";
-				fiyat = 1800000f;
+				fiyat = 2000000f;
 			}
 			if (No == 16)
 			{
@@ -776,7 +776,7 @@ public class MovePlanes : MonoBehaviour
 				GameObject.Find("Rate").guiText.text = "Cadence de tir:0.05s";
 				GameObject.Find("Price").guiText.text = "$2.000.000";
 				plane = "f23";
-				fiyat = 1800000f;
+				fiyat = 2000000f;
 			}
 			if (No == 16)
 			{
