@@ -12,7 +12,7 @@ public class MenuTests
 		host.Type("load main", "click FR", "click Hangar", "frames 1");
 		Assert.Equal("avion Prix", Play.Text("PP"));
 		host.Type("load ChooseLevel", "frames 1");
-		Assert.Equal("Filo Eskort", Play.Text("Db"));
+		Assert.Equal("Escorte de flotte", Play.Text("Db"));
 		host.Type("load main", "click EN", "load ChooseLevel", "frames 1");
 		Assert.Equal("DogFight/Survival", Play.Text("At"));
 		host.Type("load escortLoading", "frames 1");

@@ -6,12 +6,16 @@ public class ChooseLevel : MonoBehaviour
     
     public virtual void Update()
     {
-        // Any stored value other than "EN", including no key set, shows the non-English text, so
-        // "FR" selects it.
+        // Any stored value other than "EN" or "FR", including no key set, shows the Turkish text.
         if (PlayerPrefs.GetString("DL") == "EN")
         {
             GameObject.Find("At").guiText.text = "DogFight/Survival";
             GameObject.Find("Db").guiText.text = "Escort Fleet";
+        }
+        else if (PlayerPrefs.GetString("DL") == "FR")
+        {
+            GameObject.Find("At").guiText.text = "Combat aérien/Survie";
+            GameObject.Find("Db").guiText.text = "Escorte de flotte";
         }
         else
         {
