@@ -74,8 +74,8 @@ public class dogLoading : MonoBehaviour {
                 GameObject.Find("line1").guiText.text = "Dans tous les modes, vous gagnez $ 5000 pour chaque plan vous détruisez";
                 GameObject.Find("line2").guiText.text = "Ennemis viendront par vagues, et le nombre";
                 GameObject.Find("line3").guiText.text = "augmentera lorsque vous les traquer.";
-                GameObject.Find("line4").guiText.text = "Quest will continue until you have been shot or cancel the game.";
-                GameObject.Find("line5").guiText.text = "Quête continuera jusqu'à ce que vous avez été tiré ou annuler le jeu.";
+                GameObject.Find("line4").guiText.text = "Quête continuera jusqu'à ce que vous avez été tiré ou annuler le jeu.";
+                GameObject.Find("line5").guiText.text = "Il peut y avoir des batteries antiaériennes ennemies.";
                 GameObject.Find("line6").guiText.text = "Antiaircrafts sont mortelles et vous ne pouvez pas gagner de l'argent de leur part.";
                 GameObject.Find("line7").guiText.text = "Essayez de vous concentrer sur les avions ennemis."; }
             if (LoadingScreenMot.durum == 2) {
