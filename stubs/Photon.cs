@@ -36,7 +36,13 @@ public class PhotonStream
 	readonly Queue<object> data;
 	public readonly bool isWriting;
 	public PhotonStream(bool write, IEnumerable<object> incoming) { isWriting = write; data = new Queue<object>(incoming ?? new object[0]); }
-	public void SendNext(object value) => data.Enqueue(value);
+	// Only what the network carries goes through: numbers, bools, strings, vectors, rotations, players.
+	public void SendNext(object value)
+	{
+		if (!(value is null || value is string || value.GetType().IsPrimitive || value is Vector2 || value is Vector3 || value is Quaternion || value is PhotonPlayer))
+			throw new System.ArgumentException("cannot serialize " + value.GetType().Name);
+		data.Enqueue(value);
+	}
 	public object ReceiveNext() => data.Dequeue();
 	internal List<object> Written => data.ToList();
 }

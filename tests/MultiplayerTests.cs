@@ -82,6 +82,7 @@ public class MultiplayerTests
 		WorkerInGame worker = Play.Get<WorkerInGame>("Worker");
 		Assert.Equal("a7", worker.client.name);
 		host.Type("photon master Rival");
-		Assert.Equal(worker.fox, worker.client);
+		Assert.Equal("fox", worker.client.name);
+		Play.NoErrors(host);
 	}
 }

@@ -157,10 +157,10 @@ public class WorkerInGame : Photon.MonoBehaviour {
 	void OnPhotonSerializeView (PhotonStream stream, PhotonMessageInfo info) {
 		// write local player data and transfer to others
 		if (stream.isWriting) {
-			stream.SendNext(playerPrefab);
+			stream.SendNext(playerPrefab.name);
 		// read external player data	
 		}else {
-			client = (Transform)stream.ReceiveNext(); 
+			client.name = (string)stream.ReceiveNext(); 
 		}
 		
 	}
