@@ -52,7 +52,7 @@ public class AAA : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)base.transform.GetChild(0)).gameObject.SetActive(false);
+		transform.GetChild(0).gameObject.SetActive(false);
 		olum = false;
 	}
 
@@ -69,7 +69,7 @@ public class AAA : MonoBehaviour
 		// exit without firing.
 		if (fc == _)
 		{
-			UnityEngine.Object.Instantiate(Bullet, MachineGun.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(Bullet, MachineGun.position, transform.rotation);
 			fc = false;
 			yield return new WaitForSeconds(0.2f);
 			fc = true;
@@ -81,7 +81,7 @@ public class AAA : MonoBehaviour
 		bool _ = true;
 		if (rc == _)
 		{
-			UnityEngine.Object.Instantiate(Rocket, RocketGun.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(Rocket, RocketGun.position, transform.rotation);
 			rc = false;
 			yield return new WaitForSeconds(RamRate);
 			rc = true;
@@ -92,9 +92,9 @@ public class AAA : MonoBehaviour
 	{
 		GameObject[] gos = null;
 		gos = GameObject.FindGameObjectsWithTag("Player");
-		GameObject closest = (GameObject)null;
+		GameObject closest = null;
 		float distance = float.PositiveInfinity;
-		Vector3 position = base.transform.position;
+		Vector3 position = transform.position;
 		Vector3 diff;
 		float curDistance;
 		int i = 0;
@@ -118,9 +118,9 @@ public class AAA : MonoBehaviour
 	{
 		GameObject[] gos = null;
 		gos = GameObject.FindGameObjectsWithTag("Rocket");
-		GameObject closest = (GameObject)null;
+		GameObject closest = null;
 		float distance = float.PositiveInfinity;
-		Vector3 position = base.transform.position;
+		Vector3 position = transform.position;
 		Vector3 diff;
 		float curDistance;
 		int i = 0;
@@ -146,12 +146,12 @@ public class AAA : MonoBehaviour
 			// The olum guard makes this 0.05 payout to "Para" happen once, even though Update
 			// keeps calling oldu.
 			PlayerPrefs.SetFloat("Para", PlayerPrefs.GetFloat("Para") + 0.05f);
-			((Component)this).gameObject.tag = "dead";
-			((Component)base.transform.GetChild(0)).gameObject.SetActive(true);
-			UnityEngine.Object.Instantiate(Mist, base.transform.position, base.transform.rotation);
-			((Component)this).audio.PlayOneShot(exp);
-			((Component)this).collider.attachedRigidbody.useGravity = true;
-			((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * 100f);
+			gameObject.tag = "dead";
+			transform.GetChild(0).gameObject.SetActive(true);
+			UnityEngine.Object.Instantiate(Mist, transform.position, transform.rotation);
+			audio.PlayOneShot(exp);
+			collider.attachedRigidbody.useGravity = true;
+			transform.Translate(Vector3.forward * Time.deltaTime * 100f);
 		}
 	}
 
@@ -166,41 +166,41 @@ public class AAA : MonoBehaviour
 		{
 			hedef = FindClosestEnemy();
 			EnemyRocket = FindClosestRocket();
-			if ((UnityEngine.Object)hedef != (UnityEngine.Object)null)
+			if (hedef != null)
 			{
-				Quaternion to = Quaternion.LookRotation(hedef.transform.position - ((Component)this).transform.position);
-				((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, to, Time.deltaTime * 0.12f);
-				forward = ((Component)this).transform.TransformDirection(Vector3.forward);
-				toTarget = hedef.transform.position - ((Component)this).transform.position;
+				Quaternion to = Quaternion.LookRotation(hedef.transform.position - transform.position);
+				transform.rotation = Quaternion.Slerp(transform.rotation, to, Time.deltaTime * 0.12f);
+				forward = transform.TransformDirection(Vector3.forward);
+				toTarget = hedef.transform.position - transform.position;
 				// Within 2500 units, rockets are tried only when the dot product is positive,
 				// meaning the target is in front.
-				if (!(Vector3.Distance(((Component)this).transform.position, hedef.transform.position) >= 2500f))
+				if (!(Vector3.Distance(transform.position, hedef.transform.position) >= 2500f))
 				{
-					((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * (float)speed);
+					transform.Translate(Vector3.forward * Time.deltaTime * speed);
 					if (!(Vector3.Dot((Vector3)forward, (Vector3)toTarget) <= 0f))
 					{
-						((MonoBehaviour)this).StartCoroutine_Auto(RocketF());
+						StartCoroutine_Auto(RocketF());
 					}
 				}
 				else
 				{
-					((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * (float)speed);
+					transform.Translate(Vector3.forward * Time.deltaTime * speed);
 				}
 				// Guns need the tighter 500-unit range as well as the target in front.
-				if (!(Vector3.Distance(((Component)this).transform.position, hedef.transform.position) >= 500f) && !(Vector3.Dot((Vector3)forward, (Vector3)toTarget) <= 0f))
+				if (!(Vector3.Distance(transform.position, hedef.transform.position) >= 500f) && !(Vector3.Dot((Vector3)forward, (Vector3)toTarget) <= 0f))
 				{
-					((MonoBehaviour)this).StartCoroutine_Auto(ates());
-					((MonoBehaviour)this).StartCoroutine_Auto(RocketF());
+					StartCoroutine_Auto(ates());
+					StartCoroutine_Auto(RocketF());
 				}
 			}
 			else
 			{
-				((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * (float)speed);
+				transform.Translate(Vector3.forward * Time.deltaTime * speed);
 			}
 			// The manevra flag in solKac keeps a second dodge from overlapping a running one.
-			if ((UnityEngine.Object)EnemyRocket != (UnityEngine.Object)null && !(Vector3.Distance(((Component)this).transform.position, EnemyRocket.transform.position) >= 20f))
+			if (EnemyRocket != null && !(Vector3.Distance(transform.position, EnemyRocket.transform.position) >= 20f))
 			{
-				((MonoBehaviour)this).StartCoroutine_Auto(solKac());
+				StartCoroutine_Auto(solKac());
 			}
 		}
 	}
@@ -215,9 +215,9 @@ public class AAA : MonoBehaviour
 			// a 10 s lockout before the next dodge.
 			for (i = 0; i < 720; i += 10)
 			{
-				((Component)this).transform.Rotate(0f, 0f, 5f);
-				((Component)this).transform.Translate(Vector3.right * Time.deltaTime * 80f);
-				yield return (object)null;
+				transform.Rotate(0f, 0f, 5f);
+				transform.Translate(Vector3.right * Time.deltaTime * 80f);
+				yield return null;
 			}
 			yield return new WaitForSeconds(10f);
 			manevra = false;
@@ -242,7 +242,7 @@ public class AAA : MonoBehaviour
 		{
 			speed = 0;
 			yield return new WaitForSeconds(10f);
-			UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 

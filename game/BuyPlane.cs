@@ -20,13 +20,13 @@ public class BuyPlane : MonoBehaviour
 		// unowned, child 1 when it is owned.
 		if (!PlayerPrefs.HasKey(MovePlanes.plane))
 		{
-			((Component)base.transform.GetChild(0)).gameObject.SetActive(true);
-			((Component)base.transform.GetChild(1)).gameObject.SetActive(false);
+			transform.GetChild(0).gameObject.SetActive(true);
+			transform.GetChild(1).gameObject.SetActive(false);
 		}
 		else
 		{
-			((Component)base.transform.GetChild(1)).gameObject.SetActive(true);
-			((Component)base.transform.GetChild(0)).gameObject.SetActive(false);
+			transform.GetChild(1).gameObject.SetActive(true);
+			transform.GetChild(0).gameObject.SetActive(false);
 		}
 		// One-shot flag set by Buyclick, cleared before the purchase is attempted.
 		if (buy == _)

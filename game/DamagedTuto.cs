@@ -11,11 +11,11 @@ public class DamagedTuto : MonoBehaviour
 	{
 		// Once TutorialPlane.armor drops below 1, this part detaches and gets physics; durum makes
 		// that happen only once.
-		if ((float)TutorialPlane.armor < 1f && !durum)
+		if (TutorialPlane.armor < 1f && !durum)
 		{
-			((Component)this).transform.parent = null;
-			((Component)this).gameObject.AddComponent<BoxCollider>();
-			((Component)this).gameObject.AddComponent<Rigidbody>();
+			transform.parent = null;
+			gameObject.AddComponent<BoxCollider>();
+			gameObject.AddComponent<Rigidbody>();
 			durum = true;
 		}
 	}

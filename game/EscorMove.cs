@@ -41,9 +41,9 @@ public class EscorMove : MonoBehaviour
 	{
 		GameObject[] gos = null;
 		gos = GameObject.FindGameObjectsWithTag("Player");
-		GameObject closest = (GameObject)null;
+		GameObject closest = null;
 		float distance = float.PositiveInfinity;
-		Vector3 position = base.transform.position;
+		Vector3 position = transform.position;
 		Vector3 diff;
 		float curDistance;
 		int i = 0;
@@ -63,7 +63,7 @@ public class EscorMove : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		((Component)base.transform.GetChild(0)).gameObject.SetActive(false);
+		transform.GetChild(0).gameObject.SetActive(false);
 		sayac = 1;
 		armor = 400;
 		yield return new WaitForSeconds(1f);
@@ -75,7 +75,7 @@ public class EscorMove : MonoBehaviour
 	public virtual void Update()
 	{
 		dost = FindClosestEnemy();
-		((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * speed);
+		transform.Translate(Vector3.forward * Time.deltaTime * speed);
 		if (armor > 0)
 		{
 			Navigation();
@@ -94,10 +94,10 @@ public class EscorMove : MonoBehaviour
 		if (!olum)
 		{
 			olum = true;
-			((Component)this).gameObject.tag = "dead";
-			((Component)base.transform.GetChild(0)).gameObject.SetActive(true);
-			((Component)this).audio.PlayOneShot(exp);
-			((Component)this).collider.attachedRigidbody.useGravity = true;
+			gameObject.tag = "dead";
+			transform.GetChild(0).gameObject.SetActive(true);
+			audio.PlayOneShot(exp);
+			collider.attachedRigidbody.useGravity = true;
 			speed = 90f;
 		}
 	}
@@ -135,12 +135,12 @@ public class EscorMove : MonoBehaviour
 		if (sayac > 4)
 		{
 			PlayerPrefs.SetFloat("Para", PlayerPrefs.GetFloat("Para") + 0.1f);
-			UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
-		Quaternion to = Quaternion.LookRotation(current.position - ((Component)this).transform.position);
-		((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, to, Time.deltaTime * 0.5f);
+		Quaternion to = Quaternion.LookRotation(current.position - transform.position);
+		transform.rotation = Quaternion.Slerp(transform.rotation, to, Time.deltaTime * 0.5f);
 		// Coming within 100 units of the current waypoint advances to the next one.
-		if (!(Vector3.Distance(((Component)this).transform.position, current.position) >= 100f))
+		if (!(Vector3.Distance(transform.position, current.position) >= 100f))
 		{
 			sayac++;
 		}
@@ -151,10 +151,10 @@ public class EscorMove : MonoBehaviour
 		// Exact name match, unlike AAA, which matches substrings.
 		if (x.gameObject.name == "Terrain")
 		{
-			Debug.Log((object)x.gameObject.name);
+			Debug.Log(x.gameObject.name);
 			speed = 0f;
 			yield return new WaitForSeconds(10f);
-			UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 

@@ -37,7 +37,7 @@ public class EscortLoading : MonoBehaviour
 			// Set before the yield so that coroutines started on later frames see true and end at
 			// once.
 			check = true;
-			yield return (object) new WaitForSeconds(3f);
+			yield return new WaitForSeconds(3f);
 			islem = true;
 		}
 	}

@@ -91,7 +91,7 @@ public class FlyTutorial : MonoBehaviour
 		SSt = Speed;
 		SpeedUp = false;
 		SpeedDown = false;
-		((Component)base.transform.GetChild(0)).gameObject.SetActive(false);
+		transform.GetChild(0).gameObject.SetActive(false);
 		armor = Health;
 		// acceleration.z at start counts as level, so pitch input is relative to how the device
 		// was held.
@@ -103,9 +103,9 @@ public class FlyTutorial : MonoBehaviour
 	{
 		GameObject[] gos = null;
 		gos = GameObject.FindGameObjectsWithTag("Enemy");
-		GameObject closest = (GameObject)null;
+		GameObject closest = null;
 		float distance = float.PositiveInfinity;
-		Vector3 position = base.transform.position;
+		Vector3 position = transform.position;
 		Vector3 diff;
 		float curDistance;
 		int i = 0;
@@ -127,28 +127,28 @@ public class FlyTutorial : MonoBehaviour
 	{
 		bool _ = true;
 		SSpeed = Speed;
-		SelfPosZ = ((Component)this).transform.eulerAngles.z;
+		SelfPosZ = transform.eulerAngles.z;
 		Closest = FindClosestEnemy();
-		if ((UnityEngine.Object)Closest != (UnityEngine.Object)null)
+		if (Closest != null)
 		{
 			ClosesSent = Closest;
 			// The Distance, Alt and Spd texts update only while an enemy exists; SPD shows Speed ×
 			// 10.
-			GameObject.Find("Distance").guiText.text = Vector3.Distance(((Component)this).transform.position, Closest.transform.position).ToString("0");
-			GameObject.Find("Alt").guiText.text = RuntimeServices.op_Addition("ALT ", ((Component)this).transform.position.y.ToString("0"));
+			GameObject.Find("Distance").guiText.text = Vector3.Distance(transform.position, Closest.transform.position).ToString("0");
+			GameObject.Find("Alt").guiText.text = RuntimeServices.op_Addition("ALT ", transform.position.y.ToString("0"));
 			GameObject.Find("Spd").guiText.text = RuntimeServices.op_Addition("SPD ", (Speed * 10f).ToString("0"));
-			forward = ((Component)this).transform.TransformDirection(Vector3.forward);
-			toTarget = Closest.transform.position - ((Component)this).transform.position;
+			forward = transform.TransformDirection(Vector3.forward);
+			toTarget = Closest.transform.position - transform.position;
 			// Enemy is set only when the closest enemy is within 2500 units and in front. Out of
 			// range, behind, or at zero distance clears it.
-			if (Vector3.Distance(((Component)this).transform.position, Closest.transform.position) >= 2500f || Vector3.Distance(((Component)this).transform.position, Closest.transform.position) <= 0f || Vector3.Dot((Vector3)forward, (Vector3)toTarget) <= 0f)
+			if (Vector3.Distance(transform.position, Closest.transform.position) >= 2500f || Vector3.Distance(transform.position, Closest.transform.position) <= 0f || Vector3.Dot((Vector3)forward, (Vector3)toTarget) <= 0f)
 			{
 				Enemy = FlyPlane.Enemy = null;
 			}
 			else
 			{
 				// Searches again with the same position and tag, so this matches Closest.
-				Enemy = FlyPlane.Enemy = (GameObject)FindClosestEnemy();
+				Enemy = FlyPlane.Enemy = FindClosestEnemy();
 			}
 		}
 		if (armor > 0)
@@ -161,35 +161,35 @@ public class FlyTutorial : MonoBehaviour
 				if (SpeedUp)
 				{
 					Speed = SUp;
-					((Component)this).audio.pitch = 0.6f;
+					audio.pitch = 0.6f;
 				}
 				else if (SpeedDown)
 				{
 					Speed = SDown;
-					((Component)this).audio.pitch = 0.4f;
+					audio.pitch = 0.4f;
 				}
 				else
 				{
 					Speed = SSt;
-					((Component)this).audio.pitch = 0.5f;
+					audio.pitch = 0.5f;
 				}
-				((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * Speed);
-				((Component)this).transform.Translate(Vector3.up * Time.deltaTime * (Speed / 10f));
+				transform.Translate(Vector3.forward * Time.deltaTime * Speed);
+				transform.Translate(Vector3.up * Time.deltaTime * (Speed / 10f));
 				if (Input.GetKey("w"))
 				{
-					((Component)this).transform.Rotate(Manevra * Time.deltaTime, 0f, 0f);
+					transform.Rotate(Manevra * Time.deltaTime, 0f, 0f);
 				}
 				if (Input.GetKey("s"))
 				{
-					((Component)this).transform.Rotate((0f - Manevra) * Time.deltaTime, 0f, 0f);
+					transform.Rotate((0f - Manevra) * Time.deltaTime, 0f, 0f);
 				}
 				if (Input.GetKey("a"))
 				{
-					((Component)this).transform.Rotate(0f, 0f, Manevra * Time.deltaTime);
+					transform.Rotate(0f, 0f, Manevra * Time.deltaTime);
 				}
 				if (Input.GetKey("d"))
 				{
-					((Component)this).transform.Rotate(0f, 0f, (0f - Manevra) * Time.deltaTime);
+					transform.Rotate(0f, 0f, (0f - Manevra) * Time.deltaTime);
 				}
 				// GetKey sets the flag every held frame, and GetKeyUp clears it on release.
 				if (Input.GetKey("2"))
@@ -208,27 +208,27 @@ public class FlyTutorial : MonoBehaviour
 				{
 					SpeedDown = false;
 				}
-				((Component)this).transform.Rotate(0, 0, (0f - Input.acceleration.x) * Manevra * Time.deltaTime);
-				((Component)this).transform.Rotate((0f - (Input.acceleration.z - balance)) * Manevra * Time.deltaTime, 0f, 0f);
+				transform.Rotate(0, 0, (0f - Input.acceleration.x) * Manevra * Time.deltaTime);
+				transform.Rotate((0f - (Input.acceleration.z - balance)) * Manevra * Time.deltaTime, 0f, 0f);
 				// A static flag fires continuously while true; the fc cooldown in ates sets the
 				// actual rate.
 				if (Input.GetKey("f") || FlyPlane.GunFire == _)
 				{
-					((MonoBehaviour)this).StartCoroutine_Auto(ates());
+					StartCoroutine_Auto(ates());
 				}
 				// GetKeyDown gives one attempt per press of e, still limited by the RamRate
 				// cooldown.
 				if (Input.GetKeyDown("e") || FlyPlane.RocketFire == _)
 				{
-					((MonoBehaviour)this).StartCoroutine_Auto(RocketF());
+					StartCoroutine_Auto(RocketF());
 				}
 			}
 		}
-		else if (((Component)this).gameObject.tag != "dead")
+		else if (gameObject.tag != "dead")
 		{
-			((Component)base.transform.GetChild(0)).gameObject.SetActive(true);
-			((Component)this).audio.PlayOneShot(exp);
-			((Component)this).gameObject.tag = "dead";
+			transform.GetChild(0).gameObject.SetActive(true);
+			audio.PlayOneShot(exp);
+			gameObject.tag = "dead";
 		}
 	}
 
@@ -238,7 +238,7 @@ public class FlyTutorial : MonoBehaviour
 		if (fc == _)
 		{
 			// fc stays false for FireRate seconds, so only one bullet spawns per interval.
-			UnityEngine.Object.Instantiate(Bullet, MachineGun.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(Bullet, MachineGun.position, transform.rotation);
 			fc = false;
 			yield return new WaitForSeconds(FireRate);
 			fc = true;
@@ -250,7 +250,7 @@ public class FlyTutorial : MonoBehaviour
 		bool _ = true;
 		if (rc == _)
 		{
-			UnityEngine.Object.Instantiate(Rocket, RocketGun.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(Rocket, RocketGun.position, transform.rotation);
 			rc = false;
 			yield return new WaitForSeconds(RamRate);
 			rc = true;
@@ -260,18 +260,18 @@ public class FlyTutorial : MonoBehaviour
 	public virtual void BulletDamage(int x)
 	{
 		armor -= x;
-		Debug.Log((object)armor);
+		Debug.Log(armor);
 	}
 
 	public virtual void RocketDamage(int x)
 	{
 		armor -= x;
-		Debug.Log((object)armor);
+		Debug.Log(armor);
 	}
 
 	public virtual void OnCollisionEnter(Collision x)
 	{
-		Debug.Log((object)x.gameObject.name);
+		Debug.Log(x.gameObject.name);
 		// Any collision except with objects named like Rocket or Bullet costs 150 armor;
 		// projectile hits arrive through BulletDamage and RocketDamage instead.
 		if (!x.gameObject.name.Contains("Rocket") && !x.gameObject.name.Contains("Bullet"))

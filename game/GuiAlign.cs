@@ -21,23 +21,23 @@ public class GuiAlign : MonoBehaviour
 	{
 		w = Screen.width;
 		h = Screen.height;
-		float num = DYOran * ((Component)this).transform.localScale.x * w / h;
-		Vector3 localScale = ((Component)this).transform.localScale;
+		float num = DYOran * transform.localScale.x * w / h;
+		Vector3 localScale = transform.localScale;
 		float num2;
 		Vector3 val = localScale;
 		float y;
 		val.y = (y = num);
 		Vector3 localScale2;
-		((Component)this).transform.localScale = (localScale2 = val);
+		transform.localScale = (localScale2 = val);
 		// reverse negates the y scale, mirroring the element vertically.
 		if (reverse)
 		{
-			num2 = ((Component)this).transform.localScale.y * -1f;
-			val = ((Component)this).transform.localScale;
+			num2 = transform.localScale.y * -1f;
+			val = transform.localScale;
 			float val2;
 			val.y = (val2 = num2);
 			Vector3 localScale3;
-			((Component)this).transform.localScale = (localScale3 = val);
+			transform.localScale = (localScale3 = val);
 		}
 	}
 

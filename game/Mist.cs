@@ -11,7 +11,7 @@ public class Mist : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		yield return new WaitForSeconds(10f);
-		UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this).gameObject);
+		UnityEngine.Object.Destroy(gameObject);
 	}
 
 	public virtual void Update()

@@ -30,7 +30,7 @@ public class WaveCreator : MonoBehaviour
 		wave = 1;
 		x = UnityEngine.Random.Range(30000, 45000);
 		z = UnityEngine.Random.Range(30000, 45000);
-		((MonoBehaviour)this).StartCoroutine_Auto(uret());
+		StartCoroutine_Auto(uret());
 	}
 
 	public virtual IEnumerator uret()
@@ -39,7 +39,7 @@ public class WaveCreator : MonoBehaviour
 		while (i <= wave)
 		{
 			GameObject Ucaklar = null;
-			Ucaklar = (GameObject)UnityEngine.Object.Instantiate(Taxi, new Vector3(x, 3500f, z), ((Component)this).transform.rotation);
+			Ucaklar = (GameObject)UnityEngine.Object.Instantiate(Taxi, new Vector3(x, 3500f, z), transform.rotation);
 			// Passes the wave number so the spawned plane's Wave method can raise its armor.
 			Ucaklar.SendMessage("Wave", wave);
 			yield return new WaitForSeconds(8f);
@@ -70,7 +70,7 @@ public class WaveCreator : MonoBehaviour
 			wave++;
 			x = UnityEngine.Random.Range(30000, 45000);
 			z = UnityEngine.Random.Range(30000, 45000);
-			((MonoBehaviour)this).StartCoroutine_Auto(uret());
+			StartCoroutine_Auto(uret());
 		}
 	}
 

@@ -29,7 +29,7 @@ public class WaveEscape : MonoBehaviour
 		wave = 1;
 		x = UnityEngine.Random.Range(30000, 45000);
 		z = UnityEngine.Random.Range(30000, 45000);
-		((MonoBehaviour)this).StartCoroutine_Auto(uret());
+		StartCoroutine_Auto(uret());
 	}
 
 	public virtual IEnumerator uret()
@@ -39,10 +39,10 @@ public class WaveEscape : MonoBehaviour
 		{
 			// With no waypoint yet, this slot spawns nothing but still waits 8 s and counts, so
 			// the wave comes out smaller.
-			if ((UnityEngine.Object)EscorMove.current != (UnityEngine.Object)null)
+			if (EscorMove.current != null)
 			{
 				GameObject Ucaklar = null;
-				Ucaklar = (GameObject)UnityEngine.Object.Instantiate(Taxi, EscorMove.current.position, ((Component)this).transform.rotation);
+				Ucaklar = (GameObject)UnityEngine.Object.Instantiate(Taxi, EscorMove.current.position, transform.rotation);
 				Ucaklar.SendMessage("Wave", wave);
 			}
 			yield return new WaitForSeconds(8f);
@@ -71,7 +71,7 @@ public class WaveEscape : MonoBehaviour
 			wave++;
 			x = UnityEngine.Random.Range(30000, 45000);
 			z = UnityEngine.Random.Range(30000, 45000);
-			((MonoBehaviour)this).StartCoroutine_Auto(uret());
+			StartCoroutine_Auto(uret());
 		}
 	}
 

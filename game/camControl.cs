@@ -19,10 +19,10 @@ public class camControl : MonoBehaviour
 		yy += Input.GetAxis("Mouse Y") * 5f;
 		// Pitch is clamped to ±180 degrees, while yaw in xx is unbounded and keeps accumulating.
 		yy = Mathf.Clamp(yy, -180f, 180f);
-		((Component)this).transform.localRotation = Quaternion.AngleAxis(xx, Vector3.up);
-		((Component)this).transform.localRotation = ((Component)this).transform.localRotation * Quaternion.AngleAxis(yy, Vector3.left);
-		((Component)this).transform.position = ((Component)this).transform.position + ((Component)this).transform.forward * Input.GetAxis("Vertical");
-		((Component)this).transform.position = ((Component)this).transform.position + ((Component)this).transform.right * Input.GetAxis("Horizontal");
+		transform.localRotation = Quaternion.AngleAxis(xx, Vector3.up);
+		transform.localRotation = transform.localRotation * Quaternion.AngleAxis(yy, Vector3.left);
+		transform.position = transform.position + transform.forward * Input.GetAxis("Vertical");
+		transform.position = transform.position + transform.right * Input.GetAxis("Horizontal");
 	}
 
 	public virtual void Main()
