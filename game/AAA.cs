@@ -64,10 +64,9 @@ public class AAA : MonoBehaviour
 
 	public virtual IEnumerator ates()
 	{
-		bool _ = true;
 		// ates is started every frame, but fc stays false for 0.2 s after a shot, so later calls
 		// exit without firing.
-		if (fc == _)
+		if (fc)
 		{
 			UnityEngine.Object.Instantiate(Bullet, MachineGun.position, transform.rotation);
 			fc = false;
@@ -78,8 +77,7 @@ public class AAA : MonoBehaviour
 
 	public virtual IEnumerator RocketF()
 	{
-		bool _ = true;
-		if (rc == _)
+		if (rc)
 		{
 			UnityEngine.Object.Instantiate(Rocket, RocketGun.position, transform.rotation);
 			rc = false;
@@ -90,24 +88,21 @@ public class AAA : MonoBehaviour
 
 	public virtual GameObject FindClosestEnemy()
 	{
-		GameObject[] gos = null;
-		gos = GameObject.FindGameObjectsWithTag("Player");
+		GameObject[] gos = GameObject.FindGameObjectsWithTag("Player");
 		GameObject closest = null;
 		float distance = float.PositiveInfinity;
 		Vector3 position = transform.position;
 		Vector3 diff;
 		float curDistance;
-		int i = 0;
-		GameObject[] array = gos;
-		for (int num = array.Length; i < num; i++)
+		for (int i = 0; i < gos.Length; i++)
 		{
-			diff = array[i].transform.position - position;
+			diff = gos[i].transform.position - position;
 			curDistance = diff.sqrMagnitude;
 			// Strict less-than keeps the first of equally distant objects; with no tagged objects
 			// the result is null.
 			if (!(curDistance >= distance))
 			{
-				closest = array[i];
+				closest = gos[i];
 				distance = curDistance;
 			}
 		}
@@ -116,22 +111,19 @@ public class AAA : MonoBehaviour
 
 	public virtual GameObject FindClosestRocket()
 	{
-		GameObject[] gos = null;
-		gos = GameObject.FindGameObjectsWithTag("Rocket");
+		GameObject[] gos = GameObject.FindGameObjectsWithTag("Rocket");
 		GameObject closest = null;
 		float distance = float.PositiveInfinity;
 		Vector3 position = transform.position;
 		Vector3 diff;
 		float curDistance;
-		int i = 0;
-		GameObject[] array = gos;
-		for (int num = array.Length; i < num; i++)
+		for (int i = 0; i < gos.Length; i++)
 		{
-			diff = array[i].transform.position - position;
+			diff = gos[i].transform.position - position;
 			curDistance = diff.sqrMagnitude;
 			if (!(curDistance >= distance))
 			{
-				closest = array[i];
+				closest = gos[i];
 				distance = curDistance;
 			}
 		}

@@ -15,7 +15,6 @@ public class BuyPlane : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool _ = true;
 		// A PlayerPrefs key named MovePlanes.plane marks ownership: child 0 shows when it is
 		// unowned, child 1 when it is owned.
 		if (!PlayerPrefs.HasKey(MovePlanes.plane))
@@ -29,7 +28,7 @@ public class BuyPlane : MonoBehaviour
 			transform.GetChild(0).gameObject.SetActive(false);
 		}
 		// One-shot flag set by Buyclick, cleared before the purchase is attempted.
-		if (buy == _)
+		if (buy)
 		{
 			buy = false;
 			// Para is stored in millions. For example, Para 0.05 is 50000; with fiyat 30000, 0.02

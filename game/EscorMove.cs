@@ -39,22 +39,19 @@ public class EscorMove : MonoBehaviour
 
 	public virtual GameObject FindClosestEnemy()
 	{
-		GameObject[] gos = null;
-		gos = GameObject.FindGameObjectsWithTag("Player");
+		GameObject[] gos = GameObject.FindGameObjectsWithTag("Player");
 		GameObject closest = null;
 		float distance = float.PositiveInfinity;
 		Vector3 position = transform.position;
 		Vector3 diff;
 		float curDistance;
-		int i = 0;
-		GameObject[] array = gos;
-		for (int num = array.Length; i < num; i++)
+		for (int i = 0; i < gos.Length; i++)
 		{
-			diff = array[i].transform.position - position;
+			diff = gos[i].transform.position - position;
 			curDistance = diff.sqrMagnitude;
 			if (!(curDistance >= distance))
 			{
-				closest = array[i];
+				closest = gos[i];
 				distance = curDistance;
 			}
 		}

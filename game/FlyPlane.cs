@@ -147,15 +147,13 @@ public class FlyPlane : MonoBehaviour
 	/// </summary>
 	public virtual GameObject FindClosestEnemy()
 	{
-		GameObject[] array = null;
-		array = GameObject.FindGameObjectsWithTag("Enemy");
+		GameObject[] array = GameObject.FindGameObjectsWithTag("Enemy");
 		GameObject result = null;
 		float num = float.PositiveInfinity;
 		Vector3 position = transform.position;
-		GameObject[] array2 = array;
-		for (int index = 0; index < array2.Length; index++)
+		for (int index = 0; index < array.Length; index++)
 		{
-			GameObject gameObject = array2[index];
+			GameObject gameObject = array[index];
 			Vector3 vector = gameObject.transform.position - position;
 			float sqrMagnitude = vector.sqrMagnitude;
 			if (!(sqrMagnitude >= num))
@@ -182,7 +180,6 @@ public class FlyPlane : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Fog is thick only strictly between heights 7000 and 7500.
 		if (!(transform.position.y <= 7000) && !(transform.position.y >= 7500))
 		{
@@ -250,17 +247,16 @@ public class FlyPlane : MonoBehaviour
 			transform.Rotate(0, Joystick.sonuc.x * Manevra * Time.deltaTime / 2, 0);
 			// Starting ates every frame is harmless: the static fc gate allows one bullet per
 			// FireRate seconds.
-			if (Input.GetKey("f") || GunFire == flag) StartCoroutine(ates());
-			if (Input.GetKeyDown("e") || RocketFire == flag) StartCoroutine(RocketF());
+			if (Input.GetKey("f") || GunFire) StartCoroutine(ates());
+			if (Input.GetKeyDown("e") || RocketFire) StartCoroutine(RocketF());
 			if (Input.GetKeyDown("q")) StartCoroutine(solKac());
 			if (Input.GetKeyDown("4")) StartCoroutine(sagKac());
-			int i = 0;
-			Touch[] array = Input.touches;
-			for (int length = array.Length; i < length; i++)
+			Touch[] touches = Input.touches;
+			for (int i = 0; i < touches.Length; i++)
 			{
 				// A touch on SolKac starts sagKac, and a touch on SagKac starts solKac.
-				if (SolKac.HitTest(array[i].position) && array[i].phase == TouchPhase.Began) StartCoroutine(sagKac());
-				if (SagKac.HitTest(array[i].position) && array[i].phase == TouchPhase.Began) StartCoroutine(solKac());
+				if (SolKac.HitTest(touches[i].position) && touches[i].phase == TouchPhase.Began) StartCoroutine(sagKac());
+				if (SagKac.HitTest(touches[i].position) && touches[i].phase == TouchPhase.Began) StartCoroutine(solKac());
 			}
 		}
 		else if (!olum)
@@ -314,8 +310,7 @@ public class FlyPlane : MonoBehaviour
 
 	public virtual IEnumerator ates()
 	{
-		bool flag = true;
-		if (fc == flag)
+		if (fc)
 		{
 			UnityEngine.Object.Instantiate(Bullet, MachineGun.position, transform.rotation);
 			audio.PlayOneShot(gun);
@@ -327,8 +322,7 @@ public class FlyPlane : MonoBehaviour
 
 	public virtual IEnumerator RocketF()
 	{
-		bool flag = true;
-		if (rc == flag)
+		if (rc)
 		{
 			// first chooses RocketW over Rocket. Start resets first to false.
 			if (!first) UnityEngine.Object.Instantiate(Rocket, RocketGun.position, transform.rotation); else UnityEngine.Object.Instantiate(RocketW, RocketGun.position, transform.rotation);

@@ -101,22 +101,19 @@ public class FlyTutorial : MonoBehaviour
 
 	public virtual GameObject FindClosestEnemy()
 	{
-		GameObject[] gos = null;
-		gos = GameObject.FindGameObjectsWithTag("Enemy");
+		GameObject[] gos = GameObject.FindGameObjectsWithTag("Enemy");
 		GameObject closest = null;
 		float distance = float.PositiveInfinity;
 		Vector3 position = transform.position;
 		Vector3 diff;
 		float curDistance;
-		int i = 0;
-		GameObject[] array = gos;
-		for (int num = array.Length; i < num; i++)
+		for (int i = 0; i < gos.Length; i++)
 		{
-			diff = array[i].transform.position - position;
+			diff = gos[i].transform.position - position;
 			curDistance = diff.sqrMagnitude;
 			if (!(curDistance >= distance))
 			{
-				closest = array[i];
+				closest = gos[i];
 				distance = curDistance;
 			}
 		}
@@ -125,7 +122,6 @@ public class FlyTutorial : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool _ = true;
 		SSpeed = Speed;
 		SelfPosZ = transform.eulerAngles.z;
 		Closest = FindClosestEnemy();
@@ -212,13 +208,13 @@ public class FlyTutorial : MonoBehaviour
 				transform.Rotate((0f - (Input.acceleration.z - balance)) * Manevra * Time.deltaTime, 0f, 0f);
 				// A static flag fires continuously while true; the fc cooldown in ates sets the
 				// actual rate.
-				if (Input.GetKey("f") || FlyPlane.GunFire == _)
+				if (Input.GetKey("f") || FlyPlane.GunFire)
 				{
 					StartCoroutine_Auto(ates());
 				}
 				// GetKeyDown gives one attempt per press of e, still limited by the RamRate
 				// cooldown.
-				if (Input.GetKeyDown("e") || FlyPlane.RocketFire == _)
+				if (Input.GetKeyDown("e") || FlyPlane.RocketFire)
 				{
 					StartCoroutine_Auto(RocketF());
 				}
@@ -234,8 +230,7 @@ public class FlyTutorial : MonoBehaviour
 
 	public virtual IEnumerator ates()
 	{
-		bool _ = true;
-		if (fc == _)
+		if (fc)
 		{
 			// fc stays false for FireRate seconds, so only one bullet spawns per interval.
 			UnityEngine.Object.Instantiate(Bullet, MachineGun.position, transform.rotation);
@@ -247,8 +242,7 @@ public class FlyTutorial : MonoBehaviour
 
 	public virtual IEnumerator RocketF()
 	{
-		bool _ = true;
-		if (rc == _)
+		if (rc)
 		{
 			UnityEngine.Object.Instantiate(Rocket, RocketGun.position, transform.rotation);
 			rc = false;

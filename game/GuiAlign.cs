@@ -21,23 +21,15 @@ public class GuiAlign : MonoBehaviour
 	{
 		w = Screen.width;
 		h = Screen.height;
-		float num = DYOran * transform.localScale.x * w / h;
 		Vector3 localScale = transform.localScale;
-		float num2;
-		Vector3 val = localScale;
-		float y;
-		val.y = (y = num);
-		Vector3 localScale2;
-		transform.localScale = (localScale2 = val);
+		localScale.y = DYOran * transform.localScale.x * w / h;
+		transform.localScale = localScale;
 		// reverse negates the y scale, mirroring the element vertically.
 		if (reverse)
 		{
-			num2 = transform.localScale.y * -1f;
-			val = transform.localScale;
-			float val2;
-			val.y = (val2 = num2);
-			Vector3 localScale3;
-			transform.localScale = (localScale3 = val);
+			localScale = transform.localScale;
+			localScale.y = transform.localScale.y * -1f;
+			transform.localScale = localScale;
 		}
 	}
 

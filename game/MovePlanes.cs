@@ -80,11 +80,10 @@ public class MovePlanes : MonoBehaviour
 		// Each slot is 40 units apart along x, and higher slots shift the hangar left. No = -2
 		// gives x = 80, No = 0 gives x = 0 and No = 18 gives x = -720. The aircraft models must be
 		// placed to match this spacing.
-		int num = No * -40;
 		// transform.position returns a copy, so the changed vector has to be assigned back for the
 		// move to take effect. Only x changes; y and z are kept.
 		Vector3 position = transform.position;
-		position.x = (float)num;
+		position.x = No * -40;
 		transform.position = position;
 		// "DL" selects the language. Only "EN", "TR" and "FR" are handled. With any other value,
 		// or none, no label is written, and plane and fiyat keep their earlier values (null and 0

@@ -23,15 +23,13 @@ public class Pause : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (durum == flag) Time.timeScale = 1; else Time.timeScale = 0;
-		int i = 0;
+		if (durum) Time.timeScale = 1; else Time.timeScale = 0;
 		Touch[] touches = Input.touches;
-		for (int length = touches.Length; i < length; i++)
+		for (int i = 0; i < touches.Length; i++)
 		{
 			if (touches[i].phase == TouchPhase.Ended && GunFire.HitTest(touches[i].position))
 			{
-				if (durum == flag) durum = false; else durum = true;
+				if (durum) durum = false; else durum = true;
 			}
 		}
 	}

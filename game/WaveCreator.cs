@@ -38,8 +38,7 @@ public class WaveCreator : MonoBehaviour
 		int i = 1;
 		while (i <= wave)
 		{
-			GameObject Ucaklar = null;
-			Ucaklar = (GameObject)UnityEngine.Object.Instantiate(Taxi, new Vector3(x, 3500f, z), transform.rotation);
+			GameObject Ucaklar = (GameObject)UnityEngine.Object.Instantiate(Taxi, new Vector3(x, 3500f, z), transform.rotation);
 			// Passes the wave number so the spawned plane's Wave method can raise its armor.
 			Ucaklar.SendMessage("Wave", wave);
 			yield return new WaitForSeconds(8f);

@@ -41,8 +41,7 @@ public class WaveEscape : MonoBehaviour
 			// the wave comes out smaller.
 			if (EscorMove.current != null)
 			{
-				GameObject Ucaklar = null;
-				Ucaklar = (GameObject)UnityEngine.Object.Instantiate(Taxi, EscorMove.current.position, transform.rotation);
+				GameObject Ucaklar = (GameObject)UnityEngine.Object.Instantiate(Taxi, EscorMove.current.position, transform.rotation);
 				Ucaklar.SendMessage("Wave", wave);
 			}
 			yield return new WaitForSeconds(8f);
