@@ -147,22 +147,22 @@ public class FlyPlane : MonoBehaviour
 	/// </summary>
 	public virtual GameObject FindClosestEnemy()
 	{
-		GameObject[] array = GameObject.FindGameObjectsWithTag("Enemy");
-		GameObject result = null;
-		float num = float.PositiveInfinity;
+		GameObject[] gos = GameObject.FindGameObjectsWithTag("Enemy");
+		GameObject closest = null;
+		float distance = float.PositiveInfinity;
 		Vector3 position = transform.position;
-		for (int index = 0; index < array.Length; index++)
+		for (int i = 0; i < gos.Length; i++)
 		{
-			GameObject gameObject = array[index];
-			Vector3 vector = gameObject.transform.position - position;
-			float sqrMagnitude = vector.sqrMagnitude;
-			if (!(sqrMagnitude >= num))
+			GameObject go = gos[i];
+			Vector3 diff = go.transform.position - position;
+			float curDistance = diff.sqrMagnitude;
+			if (!(curDistance >= distance))
 			{
-				result = gameObject;
-				num = sqrMagnitude;
+				closest = go;
+				distance = curDistance;
 			}
 		}
-		return result;
+		return closest;
 	}
 
 	/// <summary>
