@@ -89,7 +89,7 @@ public class FlyPlane : MonoBehaviour
 	private GameObject Closest;
 
 	[NonSerialized]
-	public static GameObject ClosesSent;
+	public static GameObject ClosestSent;
 
 	[NonSerialized]
 	public static float Mesafe;
@@ -199,7 +199,7 @@ public class FlyPlane : MonoBehaviour
 		Closest = FindClosestEnemy();
 		if (Closest != null)
 		{
-			ClosesSent = Closest;
+			ClosestSent = Closest;
 			GameObject.Find("Alt").guiText.text = RuntimeServices.op_Addition("ALT ", transform.position.y.ToString("0"));
 			// Shown speed is Speed times ten, e.g. 25 shows "SPD 250".
 			GameObject.Find("Spd").guiText.text = RuntimeServices.op_Addition("SPD ", (Speed * 10).ToString("0"));

@@ -74,7 +74,7 @@ public class FlyTutorial : MonoBehaviour
 	private GameObject Closest;
 
 	[NonSerialized]
-	public static GameObject ClosesSent;
+	public static GameObject ClosestSent;
 
 	[NonSerialized]
 	public static float Mesafe;
@@ -127,7 +127,7 @@ public class FlyTutorial : MonoBehaviour
 		Closest = FindClosestEnemy();
 		if (Closest != null)
 		{
-			ClosesSent = Closest;
+			ClosestSent = Closest;
 			// The Distance, Alt and Spd texts update only while an enemy exists; SPD shows Speed ×
 			// 10.
 			GameObject.Find("Distance").guiText.text = Vector3.Distance(transform.position, Closest.transform.position).ToString("0");
@@ -149,8 +149,8 @@ public class FlyTutorial : MonoBehaviour
 		}
 		if (armor > 0)
 		{
-			// While TutoCam.turoialcam is true, the plane neither moves nor reads input.
-			if (!TutoCam.turoialcam)
+			// While TutoCam.tutorialcam is true, the plane neither moves nor reads input.
+			if (!TutoCam.tutorialcam)
 			{
 				// SpeedUp takes priority over SpeedDown when both are set; the engine pitch
 				// follows the chosen mode.

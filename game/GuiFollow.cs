@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Viewport marker for FlyPlane.ClosesSent, clamped to the screen edges while one exists.
+/// Viewport marker for FlyPlane.ClosestSent, clamped to the screen edges while one exists.
 /// </summary>
 public class GuiFollow : MonoBehaviour {
     private GameObject target;
@@ -9,13 +9,13 @@ public class GuiFollow : MonoBehaviour {
     public Vector3 pos;
 
     public void Start () {
-        target = FlyPlane.ClosesSent;
+        target = FlyPlane.ClosestSent;
     }
 
     public void Update () {
-        if (FlyPlane.ClosesSent != null) {
+        if (FlyPlane.ClosestSent != null) {
 
-            target = FlyPlane.ClosesSent;
+            target = FlyPlane.ClosestSent;
             pos = target.transform.position + offset;
             transform.position = Camera.main.WorldToViewportPoint(pos);
             // Behind-camera points (z < 0) are dropped to the bottom edge before the 0..1 clamps.

@@ -13,14 +13,14 @@ public class RocketTutorial : MonoBehaviour {
     public IEnumerator Start () {
         // Tutorial camera stays on until the lifetime ends or a hit. Both paths also reset
         // timeScale to 1.
-        TutoCam.turoialcam = true;
+        TutoCam.tutorialcam = true;
 
         transform.GetChild(0).gameObject.SetActive(true);
         transform.GetChild(1).gameObject.SetActive(false);
         if (FlyPlane.Enemy != null)
             target = FlyPlane.Enemy;
         yield return new WaitForSeconds(8);
-        TutoCam.turoialcam = false;
+        TutoCam.tutorialcam = false;
         Time.timeScale = 1;
         Destroy(gameObject);
 
@@ -62,7 +62,7 @@ public class RocketTutorial : MonoBehaviour {
 
         audio.PlayOneShot(exp);
         yield return new WaitForSeconds(2);
-        TutoCam.turoialcam = false;
+        TutoCam.tutorialcam = false;
         // timeScale is restored here because the slow-motion branch may have left it at 0.2 when
         // the rocket hit.
         Time.timeScale = 1;

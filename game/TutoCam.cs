@@ -10,18 +10,18 @@ public class TutoCam : MonoBehaviour
 	/// every frame, overriding tag changes made elsewhere.
 	/// </summary>
 	[NonSerialized]
-	public static bool turoialcam;
+	public static bool tutorialcam;
 	// Use this for initialization
 	public virtual void Start ()
 	{
-		turoialcam = false;
+		tutorialcam = false;
 	}
 	
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		// Sets the tag of the game object which this script is attached to, depending on the turoialcam flag.
-		if (turoialcam == false)
+		// Sets the tag of the game object which this script is attached to, depending on the tutorialcam flag.
+		if (tutorialcam == false)
 			gameObject.tag = "GameController";
 		else
 			gameObject.tag = "dead";

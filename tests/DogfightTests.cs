@@ -116,7 +116,7 @@ public class DogfightTests
 			Assert.Equal(locked, FlyPlane.Enemy == enemy);
 			Assert.Equal(locked, GameObject.Find("LockedOn").transform.position.x <= 1);
 		}
-		Assert.Equal(enemy, FlyPlane.ClosesSent);
+		Assert.Equal(enemy, FlyPlane.ClosestSent);
 		Assert.InRange(GameObject.Find("GuiFollow").transform.position.x, 0, 1);
 	}
 

@@ -97,7 +97,7 @@ public class MissionTests
 		Assert.Equal(20, TutorialPlane.armor);
 		Play.NoErrors(host);
 		host.Type("wait 2.1");
-		Assert.Equal((false, 1f), (TutoCam.turoialcam, Time.timeScale));
+		Assert.Equal((false, 1f), (TutoCam.tutorialcam, Time.timeScale));
 	}
 
 	[Fact]
@@ -119,7 +119,7 @@ public class MissionTests
 		Assert.Equal(at, player.position);
 		Assert.Equal("dead", GameObject.Find("RocketCam").tag);
 		host.Type("wait 9");
-		Assert.False(TutoCam.turoialcam);
+		Assert.False(TutoCam.tutorialcam);
 		Assert.Equal(60f, player.GetComponent<FlyTutorial>().Speed);
 		Assert.True(player.position.z > at.z);
 	}
